@@ -110,7 +110,7 @@ namespace RenameMe {
       }
     }
 
-    internal override (string part1, string part2) GetFileNamePartFromStringValue(string dateFormatString) {
+    internal override (string, string) GetFileNamePartFromStringValue(string dateFormatString) {
       // 日付文字列内の不定数値の先頭の'*'はグループの外に描いて取り出せないためここで処理する
       if (dateFormatString.StartsWith("*")) {
         return (dateFormatString.Substring(1), "*");
