@@ -158,11 +158,11 @@ namespace RenameMe {
         }
         break;
       case "ByYear":
-        return item.FileInfo.LastWriteTime.ToString("yyyy");
+        return dtFromFileName.Value.ToString("yyyy");
       case "ByMonth":
-        return item.FileInfo.LastWriteTime.ToString("yyyy-MM");
+        return dtFromFileName.Value.ToString("yyyy-MM");
       case "ByDay":
-        return item.FileInfo.LastWriteTime.ToString("yyyy-MM-dd");
+        return dtFromFileName.Value.ToString("yyyy-MM-dd");
       }
       return null;
     }
