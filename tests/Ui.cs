@@ -22,6 +22,7 @@ namespace RenameMe.Tests
             var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             var texts = new List<string>();
             int next = 0;
+            Exception failure = null;
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
@@ -31,13 +32,25 @@ namespace RenameMe.Tests
                     {
                         string text = MessageText(form);
                         if (text != null) texts.Add(text);
-                        handlers[Math.Min(next++, handlers.Length - 1)](form);
+                        Action<Form> handler = handlers[Math.Min(next++, handlers.Length - 1)];
+                        // Run from the message loop, not inside the tick, so that a window the handler opens is
+                        // answered too.
+                        form.BeginInvoke(new Action(() =>
+                        {
+                            try { handler(form); }
+                            catch (Exception ex)
+                            {
+                                failure = failure ?? ex;
+                                form.DialogResult = DialogResult.Cancel;
+                            }
+                        }));
                     }
                 }
             };
             timer.Start();
             try { action(); }
             finally { timer.Stop(); timer.Dispose(); }
+            if (failure != null) throw new Exception("A window's handler failed", failure);
             return texts;
         }
 
@@ -57,6 +70,20 @@ namespace RenameMe.Tests
         {
             return (T)parent.Controls.Find(name, true).Single();
         }
+
+        /// <summary>Raises a control's protected On... event method, as the user's click or drop does.</summary>
+        public static void Raise(Control control, string onEvent, EventArgs e)
+        {
+            MethodInfo method = null;
+            for (Type t = control.GetType(); method == null; t = t.BaseType)
+            {
+                method = t.GetMethod(onEvent, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null);
+            }
+            method.Invoke(control, new object[] { e });
+        }
+
+        public static void ClickCell(DataGridView grid, int column, int row) =>
+            Raise(grid, "OnCellClick", new DataGridViewCellEventArgs(column, row));
 
         /// <summary>Lets the window handle its pending events.</summary>
         public static void Pump()
@@ -99,9 +126,9 @@ namespace RenameMe.Tests
     {
         public FormMain Form { get; }
 
-        public MainWindow()
+        public MainWindow(bool resetSettings = true)
         {
-            Properties.Settings.Default.Reset();
+            if (resetSettings) Properties.Settings.Default.Reset();
             Form = new FormMain();
             Form.Show();
             Ui.Pump();
