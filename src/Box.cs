@@ -182,7 +182,7 @@ namespace RenameMe
                         b = new Box(br);
                         if (b.Type == BoxType.ilst)
                         {
-                            ilst a = new ilst(b).ReadData(br);
+                            udta.ilst a = new udta.ilst(b).ReadData(br);
                             Name = a.Name;
                         }
                         br.BaseStream.Position = b.NextOffset;

@@ -325,7 +325,7 @@ namespace RenameMe {
                                 // A file that failed in an earlier pass and has now succeeded is
                                 // taken off the error list, so only lasting failures are reported.
                                 errors.Remove(item);
-                                Xmp xmp = Xmp.GetInstance(item.FileName);
+                                Xmp xmp = item.Xmp;
                                 // Each sidecar is updated only once, even when several items share
                                 // it. The sidecar files themselves are renamed after all media
                                 // renames are done.

@@ -870,7 +870,8 @@ namespace RenameMe
                         break;
 
                     case JpgMarker.Tag.APP1:
-                        ExifCheck(fs.Position);
+                        exifStartPosition = fs.Position;
+                        ExifCheck(exifStartPosition);
                         break;
 
                     default:
