@@ -214,7 +214,7 @@ namespace RenameMe
             {
                 // The URL is only assigned when it differs, which keeps a file that is already
                 // loaded from restarting from the beginning.
-                if (PlayerL.URL != item.FilePath) player.URL = item.FilePath;
+                if (player.URL != item.FilePath) player.URL = item.FilePath;
                 player.Ctlcontrols.play();
             }
 

@@ -12,6 +12,9 @@ namespace RenameMe {
 
         public FormMovieCheck2() {
             InitializeComponent();
+            Core.Initialize();
+            _libVLC = new LibVLC();
+            _mediaPlayer = new MediaPlayer(_libVLC);
             videoView1.MediaPlayer = _mediaPlayer;
         }
 

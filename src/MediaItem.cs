@@ -67,10 +67,7 @@ namespace RenameMe
         {
             TimeSpan ts1 = NewCreationTime - anotherItem.NewCreationTime;
             TimeSpan ts3 = NewLastWriteTime - anotherItem.NewLastWriteTime;
-            // Both operands compare ts1, so ts3 (the last-write difference) never affects the
-            // result. The match needs under one whole day between new creation times, plus
-            // durations within 35 ms of each other.
-            if (ts1.Days == 0 || ts1.Days == 0)
+            if (ts1.Days == 0 || ts3.Days == 0)
             {
                 double dt = Duration.TotalMilliseconds - anotherItem.Duration.TotalMilliseconds;
                 return (dt < 35) && (dt > -35);
