@@ -117,18 +117,24 @@ namespace RenameMe
             // lblErrMsg1
             // 
             this.lblErrMsg1.Location = new System.Drawing.Point(6, 6);
+            this.lblErrMsg1.BackColor = System.Drawing.Color.Black;
+            this.lblErrMsg1.ForeColor = System.Drawing.SystemColors.HighlightText;
             this.lblErrMsg1.Name = "lblErrMsg1";
             this.lblErrMsg1.Size = new System.Drawing.Size(261, 200);
             this.lblErrMsg1.TabIndex = 10;
             this.lblErrMsg1.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.lblErrMsg1.Visible = false;
             // 
             // lblErrMsg2
             // 
             this.lblErrMsg2.Location = new System.Drawing.Point(270, 6);
+            this.lblErrMsg2.BackColor = System.Drawing.Color.Black;
+            this.lblErrMsg2.ForeColor = System.Drawing.SystemColors.HighlightText;
             this.lblErrMsg2.Name = "lblErrMsg2";
             this.lblErrMsg2.Size = new System.Drawing.Size(261, 200);
             this.lblErrMsg2.TabIndex = 11;
             this.lblErrMsg2.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.lblErrMsg2.Visible = false;
             // 
             // btnDelete1
             // 
@@ -200,10 +206,10 @@ namespace RenameMe
             this.Controls.Add(this.btnDelete1);
             this.Controls.Add(this.btnDelete2);
             this.Controls.Add(this.dataGridView1);
-            this.Controls.Add(this.pictureBox1);
-            this.Controls.Add(this.pictureBox2);
             this.Controls.Add(this.lblErrMsg1);
             this.Controls.Add(this.lblErrMsg2);
+            this.Controls.Add(this.pictureBox1);
+            this.Controls.Add(this.pictureBox2);
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;

@@ -122,18 +122,17 @@ namespace RenameMe
         private (int rowIndex, bool enabled) SetImage(MediaItem item, PictureBox pictureBox, Label lblErrMsg)
         {
             pictureBox.Image = null;
-            lblErrMsg.Text = "";
+            lblErrMsg.Visible = false;
             if (item == null) return (-1, false);
             try
             {
                 pictureBox.Image = item.GetImageWithSizeToFit(pictureBox.Width, pictureBox.Height);
-                pictureBox.BringToFront();
             }
             catch (Exception ex)
             {
                 // FormPreviewと同様、表示できない理由を画像の位置に表示
                 lblErrMsg.Text = ex.Message;
-                lblErrMsg.BringToFront();
+                lblErrMsg.Visible = true;
             }
             return (item.RowIndex, true);
         }

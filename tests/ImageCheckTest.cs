@@ -35,7 +35,7 @@ namespace RenameMe.Tests
                 Assert.Equal("img_001.jpg | img_001 (2).jpg", Pair(form));
                 Assert.Equal("=", grid.Rows[0].Cells[2].Value);
                 // WPF is absent under Mono: the picture's place shows why.
-                Assert.NotEqual("", Ui.Find<Label>(form, "lblErrMsg1").Text);
+                Assert.True(Ui.Find<Label>(form, "lblErrMsg1").Visible);
 
                 Click(form, "btnNext");
                 Assert.Equal("img_001 (2).jpg | img_001-コピー.jpg", Pair(form));
