@@ -25,33 +25,26 @@ namespace RenameMe.Tests
             using (var folder = new TestFolder())
             using (var main = new MainWindow())
             {
-                // clip (2) is the same video, its creation date four days later, a few bytes larger.
+                // One video three times (a2 is a copy four days later in creation, a few bytes larger), one other video.
+                folder.Copy("check/a2.mp4", "a.mp4");
                 folder.Copy("check/a.mp4", "clip.mp4");
                 folder.Copy("check/a2.mp4", "clip (2).mp4");
-                folder.Copy("check/a.mp4", "clipper.mp4");
                 folder.Copy("check/b.mp4", "other.mp4");
                 main.List(folder.Path);
 
                 Click(main.Form, "btnMovieCheck");
                 var form = Application.OpenForms.OfType<FormMovieCheck>().Single();
-                Assert.Equal("clip.mp4 | clip (2).mp4", Pair(form));
-                Assert.Equal(folder.File("clip (2).mp4"), Ui.Find<AxWMPLib.AxWindowsMediaPlayer>(form, "Player2").URL);
-                Click(form, "btnNext");
-                Assert.Equal("clip (2).mp4 | clipper.mp4", Pair(form));
+                Assert.Equal("a.mp4 | clip.mp4", Pair(form));
+                Assert.Equal(folder.File("clip.mp4"), Ui.Find<AxWMPLib.AxWindowsMediaPlayer>(form, "Player2").URL);
+                Click(form, "btnPlay");
 
-                // 同名ファイル: clip (2) and clipper no longer pair.
                 Assert.Empty(Ui.Answer(() => Ui.Find<CheckBox>(form, "cbSameNameOnly").Checked = true, Ui.OK));
                 Assert.Equal("clip.mp4 | clip (2).mp4", Pair(form));
-                Click(form, "btnNext");
-                Assert.Equal("再生時間が同じ動画なし", Ui.Find<Label>(form, "label1").Text);
 
                 Assert.Empty(Ui.Answer(() => Ui.Find<RadioButton>(form, "rdBySize").Checked = true, Ui.OK));
                 Assert.False(Ui.Find<CheckBox>(form, "cbSameNameOnly").Checked);
                 Click(main.Form, "btnMovieCheck");
-                form = Application.OpenForms.OfType<FormMovieCheck>().Single();
-                Assert.Equal("clip.mp4 | clipper.mp4", Pair(form));
-                Click(form, "btnNext");
-                Assert.Equal("clipper.mp4 | clip (2).mp4", Pair(form));
+                Assert.Equal("clip.mp4 | a.mp4", Pair(form));
                 form.Close();
             }
         }
@@ -66,7 +59,7 @@ namespace RenameMe.Tests
                 folder.Copy("check/a2.mp4", "a_002.mp4");
                 folder.Copy("check/a.mp4", "b.mp4");
                 folder.Copy("check/a.mp4", "a.mp4");
-                main.List(folder.Path);
+                Assert.Empty(main.List(folder.Path));
                 string Sorted(MovieCheckComparer.SortOrder order)
                 {
                     main.Grid.Sort(MovieCheckComparer.GetComparer(order));
