@@ -1,5 +1,4 @@
 using System.Diagnostics;
-using System.IO;
 using System.Windows.Forms;
 using LibVLCSharp.WinForms;
 using Xunit;
@@ -12,12 +11,13 @@ namespace RenameMe.Tests
         public void ShowPlaysTheVideoInItsView()
         {
             using (var folder = new TestFolder())
+            using (var main = new MainWindow())
             using (var form = new FormMovieCheck2())
             {
-                Properties.Settings.Default.Reset();
                 folder.Copy("check/b.mp4", "clip.mp4");
+                main.List(folder.Path);
                 ((Form)form).Show();
-                form.Show(MediaItem.CreateMediItem(new FileInfo(folder.File("clip.mp4"))));
+                form.Show((MediaItem)main.Row("clip").Tag);
                 var player = Ui.Find<VideoView>(form, "videoView1").MediaPlayer;
                 var watch = Stopwatch.StartNew();
                 while (!player.IsPlaying && watch.ElapsedMilliseconds < 5000) Ui.Pump();
