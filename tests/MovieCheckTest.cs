@@ -25,7 +25,7 @@ namespace RenameMe.Tests
             using (var folder = new TestFolder())
             using (var main = new MainWindow())
             {
-                // One video three times (a2 is a copy four days later in creation, a few bytes larger), one other video.
+                // One video three times (a2: encoded finer, dated four days later), one other video.
                 folder.Copy("check/a2.mp4", "a.mp4");
                 folder.Copy("check/a.mp4", "clip.mp4");
                 folder.Copy("check/a2.mp4", "clip (2).mp4");
