@@ -165,8 +165,7 @@ namespace RenameMe
                 btnPrev.Enabled = btnNext.Enabled = true;
                 dataGridView1.Columns[2].HeaderText = CompareObjects(item1.FileName, item2.FileName,
                     dataGridView1.Columns[1].HeaderCell.Style, dataGridView1.Columns[3].HeaderCell.Style);
-                dataGridView1.Rows[0].Cells[2].Value = CompareObjects(item1.FileLength, item2.FileLength,
-                    dataGridView1.Rows[0].Cells[1].Style, dataGridView1.Rows[0].Cells[3].Style);
+                dataGridView1.Rows[0].Cells[2].Value = CompareObjects(item1.FileLength, item2.FileLength, null, null);
                 dataGridView1.Rows[1].Cells[2].Value = CompareSize(item1, item2, 1);
                 dataGridView1.Rows[2].Cells[2].Value = CompareObjects(item1.CreationTime, item2.CreationTime,
                     dataGridView1.Rows[2].Cells[1].Style, dataGridView1.Rows[2].Cells[3].Style);
@@ -179,7 +178,7 @@ namespace RenameMe
             return false;
         }
 
-        /// <summary>FormMovieCheckと同じ比較：大きい側を灰色に</summary>
+        /// <summary>FormMovieCheckと同じ比較：styleがあれば大きい側を灰色に</summary>
         private string CompareObjects(IComparable a, IComparable b, DataGridViewCellStyle s1, DataGridViewCellStyle s2)
         {
             string rlt = "=";

@@ -69,9 +69,10 @@ namespace RenameMe.Tests
                 var grid = Ui.Find<DataGridView>(form, "dataGridView1");
                 Assert.Equal("a.jpg | a (2).jpg", Pair(form));
                 Assert.Equal("<", grid.Rows[0].Cells[2].Value);
-                Assert.Equal(System.Drawing.Color.White, grid.Rows[0].Cells[1].Style.BackColor);
-                Assert.Equal(System.Drawing.Color.LightGray, grid.Rows[0].Cells[3].Style.BackColor);
                 Assert.Equal("≠", grid.Rows[1].Cells[2].Value);
+                Assert.Equal(System.Drawing.Color.LightGray, grid.Rows[1].Cells[1].Style.BackColor);
+                Assert.Equal(System.Drawing.Color.LightGray, grid.Rows[1].Cells[3].Style.BackColor);
+                Assert.Equal(System.Drawing.Color.LightGray, grid.Columns[3].HeaderCell.Style.BackColor);
                 form.Close();
             }
         }
