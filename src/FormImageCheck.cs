@@ -242,13 +242,13 @@ namespace RenameMe
                 {
                     item = Item1;
                     Item1 = null;
-                    pictureBox1.Image = null;
+                    SetImage(null, pictureBox1, lblErrMsg1);
                 }
                 else
                 {
                     item = Item2;
                     Item2 = null;
-                    pictureBox2.Image = null;
+                    SetImage(null, pictureBox2, lblErrMsg2);
                 }
                 FileSystem.DeleteFile(item.FilePath, UIOption.OnlyErrorDialogs, RecycleOption.SendToRecycleBin);
                 FormMain.Instance.DeleteItem(item);
