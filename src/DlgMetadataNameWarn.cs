@@ -20,7 +20,8 @@ namespace RenameMe
         }
         private void FormMetaWarnDlg_FormClosing(object sender, FormClosingEventArgs e)
         {
-            FormMain.Instance.RemoveCheck(CheckBoxType.MetadataNameCheck);
+            if (cbRemoveCheck.Checked)
+                FormMain.Instance.RemoveCheck(CheckBoxType.MetadataNameCheck);
         }
         //リストビューにアイテムを追加、アイテムがあればtrue
         public bool SetItems(DataGridView gridView)//gridは参照渡し(書き換え不可)
