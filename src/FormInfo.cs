@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 
@@ -22,7 +21,7 @@ namespace RenameMe {
             this.InitializeComponent();
             this.lblVersion.Text = "バージョン " + Config.Version;
             //プログラムのフォルダにあるReadMe.txtを表示
-            string readMe = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "ReadMe.txt");
+            string readMe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ReadMe.txt");
             this.txReadMe.Lines = File.ReadAllLines(readMe, Encoding.UTF8);
         }
 
