@@ -36,7 +36,7 @@ namespace RenameMe {
             this.lblName.Location = new System.Drawing.Point(9, 9);
             this.lblName.Name = "lblName";
             this.lblName.Size = new System.Drawing.Size(82, 16);
-            this.lblName.TabIndex = 0;
+            this.lblName.TabIndex = 1;
             this.lblName.Text = "RenameMe";
             // 
             // lblVersion
@@ -45,7 +45,7 @@ namespace RenameMe {
             this.lblVersion.Location = new System.Drawing.Point(120, 13);
             this.lblVersion.Name = "lblVersion";
             this.lblVersion.Size = new System.Drawing.Size(53, 12);
-            this.lblVersion.TabIndex = 1;
+            this.lblVersion.TabIndex = 2;
             this.lblVersion.Text = "バージョン";
             // 
             // txReadMe
@@ -59,16 +59,16 @@ namespace RenameMe {
             this.txReadMe.Name = "txReadMe";
             this.txReadMe.ReadOnly = true;
             this.txReadMe.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-            this.txReadMe.Size = new System.Drawing.Size(466, 300);
-            this.txReadMe.TabIndex = 2;
+            this.txReadMe.Size = new System.Drawing.Size(546, 300);
+            this.txReadMe.TabIndex = 3;
             // 
             // btnClose
             // 
             this.btnClose.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.btnClose.Location = new System.Drawing.Point(400, 340);
+            this.btnClose.Location = new System.Drawing.Point(480, 340);
             this.btnClose.Name = "btnClose";
             this.btnClose.Size = new System.Drawing.Size(75, 23);
-            this.btnClose.TabIndex = 3;
+            this.btnClose.TabIndex = 0;
             this.btnClose.Text = "閉じる";
             this.btnClose.UseVisualStyleBackColor = true;
             this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
@@ -78,7 +78,7 @@ namespace RenameMe {
             this.AcceptButton = this.btnClose;
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(484, 369);
+            this.ClientSize = new System.Drawing.Size(564, 369);
             this.Controls.Add(this.btnClose);
             this.Controls.Add(this.txReadMe);
             this.Controls.Add(this.lblVersion);

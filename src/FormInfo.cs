@@ -13,7 +13,7 @@ namespace RenameMe {
         /// <summary>
         /// Creates the window on first use, and again after it has been closed.
         /// </summary>
-        internal static FormInfo Instance {
+        public static FormInfo Instance {
             get { return _Instance ?? (_Instance = new FormInfo()); }
         }
 
