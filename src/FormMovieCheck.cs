@@ -380,10 +380,10 @@ namespace RenameMe
             try
             {
                 Cursor.Current = Cursors.WaitCursor;
-                StopPlayers(true, true);
                 // If the right side still holds an item, its row is the anchor. Otherwise the left
                 // row is used, and if both are empty, the row after the right item.
                 int rowIndex = (PlayerR.Tag != null) ? this.RowIndex2 : (PlayerL.Tag != null) ? this.RowIndex1 : this.RowIndex2 + 1;
+                StopPlayers(true, true);
                 if (!FormMain.Instance.ShowMovieCheckForm(Direction.Forward, rowIndex))
                 {
                     btnNext.Enabled = false;

@@ -37,6 +37,8 @@ namespace RenameMe.Tests
                 Assert.Equal("a.mp4 | clip.mp4", Pair(form));
                 Assert.Equal(folder.File("clip.mp4"), Ui.Find<AxWMPLib.AxWindowsMediaPlayer>(form, "Player2").URL);
                 Click(form, "btnPlay");
+                Click(form, "btnNext");
+                Assert.Equal("clip.mp4 | clip (2).mp4", Pair(form));
 
                 Assert.Empty(Ui.Answer(() => Ui.Find<CheckBox>(form, "cbSameNameOnly").Checked = true, Ui.OK));
                 Assert.Equal("clip.mp4 | clip (2).mp4", Pair(form));

@@ -16,7 +16,7 @@ namespace RenameMe.Tests
         /// <summary>Starts the main window with VerCheckUrl set, waits a while and returns the messages shown.</summary>
         static List<string> Start(string url)
         {
-            Properties.Settings.Default.Reset();
+            Ui.DefaultSettings();
             Properties.Settings.Default.VerCheckUrl = url;
             var form = new FormMain();
             try
@@ -32,7 +32,7 @@ namespace RenameMe.Tests
             {
                 form.Close();
                 form.Dispose();
-                Properties.Settings.Default.Reset();
+                Ui.DefaultSettings();
             }
         }
 

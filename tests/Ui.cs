@@ -85,6 +85,16 @@ namespace RenameMe.Tests
         public static void ClickCell(DataGridView grid, int column, int row) =>
             Raise(grid, "OnCellClick", new DataGridViewCellEventArgs(column, row));
 
+        /// <summary>Puts every setting back to its default (Mono's Settings.Reset keeps the saved values).</summary>
+        public static void DefaultSettings()
+        {
+            foreach (System.Configuration.SettingsProperty p in Properties.Settings.Default.Properties)
+            {
+                Properties.Settings.Default[p.Name] = System.ComponentModel.TypeDescriptor.GetConverter(p.PropertyType)
+                    .ConvertFromInvariantString((string)p.DefaultValue);
+            }
+        }
+
         /// <summary>Lets the window handle its pending events.</summary>
         public static void Pump()
         {
@@ -128,7 +138,7 @@ namespace RenameMe.Tests
 
         public MainWindow(bool resetSettings = true)
         {
-            if (resetSettings) Properties.Settings.Default.Reset();
+            if (resetSettings) Ui.DefaultSettings();
             Form = new FormMain();
             Form.Show();
             Ui.Pump();
