@@ -697,8 +697,8 @@ namespace RenameMe {
                 // New names are adjusted across the whole list before display, so that duplicate
                 // target names are resolved first.
                 MediaItem.AdjustNewFileNames();
-                SetDataGridViewWithMediaItemList(MediaItem.ItemList);
                 FormLog.FolderPath = MediaItem.ItemList[0].FolderPath;
+                SetDataGridViewWithMediaItemList(MediaItem.ItemList);
             }
             else {
                 dataGridView1.Rows.Clear();

@@ -27,22 +27,20 @@ namespace RenameMe.Tests
         }
 
         [Fact]
-        public void ClosingWithItsBoxCheckedTurnsTheCheckOff()
+        public void ExecRenamesToTheTitleAndItsBoxTurnsTheCheckOff()
         {
             using (var folder = new TestFolder())
             using (var main = new MainWindow())
             {
                 folder.Copy("time/v.mp4", "v.mp4");
-                bool shown = false;
-                main.List(folder.Path, dlg =>
+                var texts = main.List(folder.Path, dlg =>
                 {
-                    shown = dlg is DlgMetadataNameWarn;
                     Ui.Find<CheckBox>(dlg, "cbRemoveCheck").Checked = true;
-                    dlg.BeginInvoke((Action)(() => Ui.Find<Button>(dlg, "btnCancel").PerformClick()));
-                });
+                    Ui.Find<Button>(dlg, "btnExec").PerformClick();
+                }, Ui.OK);
 
-                Assert.True(shown);
-                Assert.Equal(new[] { "v.mp4" }, folder.Names());
+                Assert.Equal(new[] { "1件リネームしました。" }, texts);
+                Assert.Equal(new[] { "旅行.mp4" }, folder.Names());
                 Assert.False(main.Get<CheckBox>("cbMetadataNameCheck").Checked);
             }
         }
