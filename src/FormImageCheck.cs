@@ -163,41 +163,19 @@ namespace RenameMe
             {
                 label1.Text = null;
                 btnPrev.Enabled = btnNext.Enabled = true;
-                dataGridView1.Columns[2].HeaderText = CompareObjects(item1.FileName, item2.FileName,
+                dataGridView1.Columns[2].HeaderText = FormMovieCheck.CompareObjects(item1.FileName, item2.FileName,
                     dataGridView1.Columns[1].HeaderCell.Style, dataGridView1.Columns[3].HeaderCell.Style);
-                dataGridView1.Rows[0].Cells[2].Value = CompareObjects(item1.FileLength, item2.FileLength, null, null);
+                dataGridView1.Rows[0].Cells[2].Value = FormMovieCheck.CompareObjects(item1.FileLength, item2.FileLength, null, null);
                 dataGridView1.Rows[1].Cells[2].Value = CompareSize(item1, item2, 1);
-                dataGridView1.Rows[2].Cells[2].Value = CompareObjects(item1.CreationTime, item2.CreationTime,
+                dataGridView1.Rows[2].Cells[2].Value = FormMovieCheck.CompareObjects(item1.CreationTime, item2.CreationTime,
                     dataGridView1.Rows[2].Cells[1].Style, dataGridView1.Rows[2].Cells[3].Style);
-                dataGridView1.Rows[3].Cells[2].Value = CompareObjects(item1.LastWriteTime, item2.LastWriteTime,
+                dataGridView1.Rows[3].Cells[2].Value = FormMovieCheck.CompareObjects(item1.LastWriteTime, item2.LastWriteTime,
                     dataGridView1.Rows[3].Cells[1].Style, dataGridView1.Rows[3].Cells[3].Style);
                 return true;
             }
 
             label1.Text = "同名派生の画像なし";
             return false;
-        }
-
-        /// <summary>FormMovieCheckと同じ比較：styleがあれば大きい側を灰色に</summary>
-        private string CompareObjects(IComparable a, IComparable b, DataGridViewCellStyle s1, DataGridViewCellStyle s2)
-        {
-            string rlt = "=";
-            Color BackColor1 = Color.White, BackColor2 = Color.White;
-            int cmp = a.CompareTo(b);
-            if (cmp > 0)
-            {
-                rlt = ">";
-                BackColor1 = Color.LightGray;
-            }
-            if (cmp < 0)
-            {
-                rlt = "<";
-                BackColor2 = Color.LightGray;
-            }
-
-            if (s1 != null) s1.BackColor = BackColor1;
-            if (s2 != null) s2.BackColor = BackColor2;
-            return rlt;
         }
 
         private string CompareSize(MediaItem item1, MediaItem item2, int rowIx)

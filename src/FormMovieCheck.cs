@@ -264,7 +264,7 @@ namespace RenameMe
             return false;
         }
 
-        private string CompareObjects(IComparable a, IComparable b, DataGridViewCellStyle s1, DataGridViewCellStyle s2)
+        internal static string CompareObjects(IComparable a, IComparable b, DataGridViewCellStyle s1, DataGridViewCellStyle s2)
         {
             string rlt = "=";
             Color BackColor1 = Color.White, BackColor2 = Color.White;
