@@ -214,7 +214,7 @@ namespace RenameMe
             {
                 // The URL is only assigned when it differs, which keeps a file that is already
                 // loaded from restarting from the beginning.
-                if (PlayerL.URL != item.FilePath) player.URL = item.FilePath;
+                if (player.URL != item.FilePath) player.URL = item.FilePath;
                 player.Ctlcontrols.play();
             }
 
@@ -264,7 +264,7 @@ namespace RenameMe
             return false;
         }
 
-        private string CompareObjects(IComparable a, IComparable b, DataGridViewCellStyle s1, DataGridViewCellStyle s2)
+        internal static string CompareObjects(IComparable a, IComparable b, DataGridViewCellStyle s1, DataGridViewCellStyle s2)
         {
             string rlt = "=";
             Color BackColor1 = Color.White, BackColor2 = Color.White;
@@ -380,10 +380,10 @@ namespace RenameMe
             try
             {
                 Cursor.Current = Cursors.WaitCursor;
-                StopPlayers(true, true);
                 // If the right side still holds an item, its row is the anchor. Otherwise the left
                 // row is used, and if both are empty, the row after the right item.
                 int rowIndex = (PlayerR.Tag != null) ? this.RowIndex2 : (PlayerL.Tag != null) ? this.RowIndex1 : this.RowIndex2 + 1;
+                StopPlayers(true, true);
                 if (!FormMain.Instance.ShowMovieCheckForm(Direction.Forward, rowIndex))
                 {
                     btnNext.Enabled = false;

@@ -22,6 +22,7 @@ namespace RenameMe.Tests
             var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             var texts = new List<string>();
             int next = 0;
+            Exception failure = null;
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
@@ -31,13 +32,25 @@ namespace RenameMe.Tests
                     {
                         string text = MessageText(form);
                         if (text != null) texts.Add(text);
-                        handlers[Math.Min(next++, handlers.Length - 1)](form);
+                        Action<Form> handler = handlers[Math.Min(next++, handlers.Length - 1)];
+                        // Run from the message loop, not inside the tick, so that a window the handler opens is
+                        // answered too.
+                        form.BeginInvoke(new Action(() =>
+                        {
+                            try { handler(form); }
+                            catch (Exception ex)
+                            {
+                                failure = failure ?? ex;
+                                form.DialogResult = DialogResult.Cancel;
+                            }
+                        }));
                     }
                 }
             };
             timer.Start();
             try { action(); }
             finally { timer.Stop(); timer.Dispose(); }
+            if (failure != null) throw new Exception("A window's handler failed", failure);
             return texts;
         }
 
@@ -56,6 +69,30 @@ namespace RenameMe.Tests
         public static T Find<T>(Control parent, string name) where T : Control
         {
             return (T)parent.Controls.Find(name, true).Single();
+        }
+
+        /// <summary>Raises a control's protected On... event method, as the user's click or drop does.</summary>
+        public static void Raise(Control control, string onEvent, EventArgs e)
+        {
+            MethodInfo method = null;
+            for (Type t = control.GetType(); method == null; t = t.BaseType)
+            {
+                method = t.GetMethod(onEvent, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null);
+            }
+            method.Invoke(control, new object[] { e });
+        }
+
+        public static void ClickCell(DataGridView grid, int column, int row) =>
+            Raise(grid, "OnCellClick", new DataGridViewCellEventArgs(column, row));
+
+        /// <summary>Puts every setting back to its default (Mono's Settings.Reset keeps the saved values).</summary>
+        public static void DefaultSettings()
+        {
+            foreach (System.Configuration.SettingsProperty p in Properties.Settings.Default.Properties)
+            {
+                Properties.Settings.Default[p.Name] = System.ComponentModel.TypeDescriptor.GetConverter(p.PropertyType)
+                    .ConvertFromInvariantString((string)p.DefaultValue);
+            }
         }
 
         /// <summary>Lets the window handle its pending events.</summary>
@@ -99,9 +136,9 @@ namespace RenameMe.Tests
     {
         public FormMain Form { get; }
 
-        public MainWindow()
+        public MainWindow(bool resetSettings = true)
         {
-            Properties.Settings.Default.Reset();
+            if (resetSettings) Ui.DefaultSettings();
             Form = new FormMain();
             Form.Show();
             Ui.Pump();
