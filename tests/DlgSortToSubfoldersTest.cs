@@ -1,0 +1,40 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+
+namespace RenameMe.Tests
+{
+    public class DlgSortToSubfoldersTest
+    {
+        [Fact]
+        public void ByShotDateA2023PhotoWrittenIn2024GoesInto2023AndUndoMovesItBack()
+        {
+            using (var folder = new TestFolder())
+            using (var main = new MainWindow())
+            {
+                try
+                {
+                    File.SetLastWriteTime(folder.Copy("log/shot2023.jpg", "shot.jpg"), new DateTime(2024, 6, 1, 12, 0, 0));
+                    main.List(folder.Path);
+
+                    Ui.Answer(() => main.Get<Button>("btnSortToFolders").PerformClick(), form =>
+                    {
+                        Ui.Find<RadioButton>(form, "rbSortByYear").Checked = true;
+                        Ui.Find<RadioButton>(form, "rbCreationTime").Checked = true;
+                        Ui.Find<Button>(form, "btnExec").PerformClick();
+                    }, Ui.OK);
+                    Assert.True(File.Exists(Path.Combine(folder.Path, "2023", "shot.jpg")));
+                    Assert.False(Directory.Exists(Path.Combine(folder.Path, "2024")));
+
+                    main.Get<Button>("btnLog").PerformClick();
+                    Assert.Equal(1, FormLogTest.LogCount());
+                    Assert.Contains("1件元に戻しました。", FormLogTest.Undo());
+                    Assert.Equal(new[] { "shot.jpg" }, folder.Names());
+                    Assert.NotNull(main.Row("shot"));
+                }
+                finally { FormLogTest.CloseLog(); }
+            }
+        }
+    }
+}
