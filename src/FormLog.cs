@@ -114,7 +114,8 @@ namespace RenameMe {
                 try {
                     // The listed item is moved through its own FileInfo when it is found, so the
                     // refresh below shows it under its old name again.
-                    MediaItem item = MediaItem.ItemList?.Find(x => x.FilePath == Path.GetFullPath(log.NewPath));
+                    string newFullPath = Path.GetFullPath(log.NewPath);
+                    MediaItem item = MediaItem.ItemList?.Find(x => x.FilePath == newFullPath);
                     if (item != null) {
                         item.FileInfo.MoveTo(log.OldPath);
                     }
