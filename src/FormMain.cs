@@ -921,6 +921,7 @@ namespace RenameMe {
             foreach (DataGridViewRow row in dataGridView1.Rows) {
                 MediaItem item = (MediaItem)row.Tag;
                 row.Cells[0].Value = (item.FileName == item.NewFileName) ? false : check;
+                if (item.RenameFlag != MediaItem.RenameStatus.Disabled) item.RenameFlag = (bool)row.Cells[0].Value ? MediaItem.RenameStatus.True : MediaItem.RenameStatus.False;
             }
         }
 

@@ -28,6 +28,37 @@ namespace RenameMe.Tests
                 new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy)), Ui.OK);
         }
 
+        /// <summary>Mono raises no CellClick for the top-left header cell; .NET raises it with row and column -1.</summary>
+        static void ClickTopLeftHeader(MainWindow main) =>
+            typeof(FormMain).GetMethod("dataGridView1_CellClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(main.Form, new object[] { main.Grid, new DataGridViewCellEventArgs(-1, -1) });
+
+        [Fact]
+        public void HeaderCheckCellDecidesWhatRenameRenames()
+        {
+            using (var folder = new TestFolder())
+            using (var main = new MainWindow())
+            {
+                try
+                {
+                    for (int day = 1; day <= 3; day++)
+                        System.IO.File.SetLastWriteTime(folder.Copy("log/x.jpg", "p" + day + ".jpg"), new System.DateTime(2024, 3, day, 10, 0, 0));
+                    main.List(folder.Path);
+                    ClickTopLeftHeader(main);
+                    Ui.ClickCell(main.Grid, 0, main.Row("p2").Index);
+                    Ui.Answer(() => main.Get<Button>("btnRename").PerformClick(), Ui.OK);
+                    Assert.Equal(new[] { "20240302_100000.jpg", "p1.jpg", "p3.jpg" }, folder.Names());
+
+                    main.List(folder.Path);
+                    ClickTopLeftHeader(main);
+                    ClickTopLeftHeader(main);
+                    Ui.Answer(() => main.Get<Button>("btnRename").PerformClick(), Ui.OK);
+                    Assert.Equal(new[] { "20240301_100000.jpg", "20240302_100000.jpg", "20240303_100000.jpg" }, folder.Names());
+                }
+                finally { FormLogTest.CloseLog(); }
+            }
+        }
+
         [Fact]
         public void DroppedFilesAreListedWithoutFolder()
         {
