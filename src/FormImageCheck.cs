@@ -166,7 +166,8 @@ namespace RenameMe
                 dataGridView1.Columns[2].HeaderText = FormMovieCheck.CompareObjects(item1.FileName, item2.FileName,
                     dataGridView1.Columns[1].HeaderCell.Style, dataGridView1.Columns[3].HeaderCell.Style);
                 dataGridView1.Rows[0].Cells[2].Value = FormMovieCheck.CompareObjects(item1.FileLength, item2.FileLength, null, null);
-                dataGridView1.Rows[1].Cells[2].Value = CompareSize(item1, item2, 1);
+                dataGridView1.Rows[1].Cells[2].Value = FormMovieCheck.CompareSize(item1, item2,
+                    dataGridView1.Rows[1].Cells[1].Style, dataGridView1.Rows[1].Cells[3].Style);
                 dataGridView1.Rows[2].Cells[2].Value = FormMovieCheck.CompareObjects(item1.CreationTime, item2.CreationTime,
                     dataGridView1.Rows[2].Cells[1].Style, dataGridView1.Rows[2].Cells[3].Style);
                 dataGridView1.Rows[3].Cells[2].Value = FormMovieCheck.CompareObjects(item1.LastWriteTime, item2.LastWriteTime,
@@ -176,35 +177,6 @@ namespace RenameMe
 
             label1.Text = "同名派生の画像なし";
             return false;
-        }
-
-        private string CompareSize(MediaItem item1, MediaItem item2, int rowIx)
-        {
-            DataGridViewCellStyle s1 = dataGridView1.Rows[rowIx].Cells[1].Style;
-            DataGridViewCellStyle s2 = dataGridView1.Rows[rowIx].Cells[3].Style;
-
-            string rlt = "=";
-            Color BackColor1 = Color.White, BackColor2 = Color.White;
-            if (item1.Width > item2.Width && item1.Height > item2.Height)
-            {
-                rlt = ">";
-                BackColor1 = Color.LightGray;
-            }
-            else if (item1.Width < item2.Width && item1.Height < item2.Height)
-            {
-                rlt = "<";
-                BackColor2 = Color.LightGray;
-            }
-            else if (item1.Width != item2.Width || item1.Height != item2.Height)
-            {
-                rlt = "≠"; // 横長の画像と縦長の画像の組み合わせなど
-                BackColor1 = Color.LightGray;
-                BackColor2 = Color.LightGray;
-            }
-
-            s1.BackColor = BackColor1;
-            s2.BackColor = BackColor2;
-            return rlt;
         }
 
         private void btnDelete_Click(object sender, EventArgs e)

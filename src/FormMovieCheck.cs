@@ -250,7 +250,8 @@ namespace RenameMe
                     dataGridView1.Columns[1].HeaderCell.Style, dataGridView1.Columns[3].HeaderCell.Style);
                 dataGridView1.Rows[0].Cells[2].Value = CompareObjects(item1.Duration, item2.Duration, null, null);
                 dataGridView1.Rows[1].Cells[2].Value = CompareObjects(item1.FileLength, item2.FileLength, null, null);
-                dataGridView1.Rows[2].Cells[2].Value = CompareSize(item1, item2, 2);
+                dataGridView1.Rows[2].Cells[2].Value = CompareSize(item1, item2,
+                    dataGridView1.Rows[2].Cells[1].Style, dataGridView1.Rows[2].Cells[3].Style);
                 dataGridView1.Rows[3].Cells[2].Value = CompareObjects(item1.CreationTime, item2.CreationTime,
                     dataGridView1.Rows[3].Cells[1].Style, dataGridView1.Rows[3].Cells[3].Style);
                 dataGridView1.Rows[4].Cells[2].Value = CompareObjects(item1.LastWriteTime, item2.LastWriteTime,
@@ -287,11 +288,8 @@ namespace RenameMe
             return rlt;
         }
 
-        private string CompareSize(MediaItem item1, MediaItem item2, int rowIx)
+        internal static string CompareSize(MediaItem item1, MediaItem item2, DataGridViewCellStyle s1, DataGridViewCellStyle s2)
         {
-            DataGridViewCellStyle s1 = dataGridView1.Rows[rowIx].Cells[1].Style;
-            DataGridViewCellStyle s2 = dataGridView1.Rows[rowIx].Cells[3].Style;
-
             string rlt = "=";
             Color BackColor1 = Color.White, BackColor2 = Color.White;
             // ">" or "<" only when both dimensions are larger or both smaller. 1920 x 1080 against
