@@ -72,5 +72,26 @@ namespace RenameMe.Tests
                 Assert.True(main.Grid.Columns["NewFileName"].Visible);
             }
         }
+
+        /// <summary>On a machine with no saved settings, the first save keeps what was not read yet, and the sort dialog of the next start still offers 年 and 更新日時.</summary>
+        [Fact]
+        public void SettingsNotReadBeforeTheFirstSaveKeepTheirDefaults()
+        {
+            string dataHome = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
+            using (var folder = new TestFolder())
+            {
+                try
+                {
+                    Environment.SetEnvironmentVariable("XDG_DATA_HOME", folder.Path);    // where Mono keeps user.config
+                    var settings = new Properties.Settings();
+                    Assert.True(settings.cbMov);    // FormMain reads its check boxes before it saves
+                    settings.Save();
+                    var saved = new Properties.Settings();
+                    Assert.Equal("ByYear", saved.SortBy);
+                    Assert.Equal("LastWriteTime", saved.SortTime);
+                }
+                finally { Environment.SetEnvironmentVariable("XDG_DATA_HOME", dataHome); }
+            }
+        }
     }
 }

@@ -9,6 +9,14 @@ namespace RenameMe.Properties {
             get { return defaultInstance; }
         }
 
+        // Mono's Save writes each setting not set yet as an empty value, so every one is set to its value first.
+        public override void Save() {
+            foreach (global::System.Configuration.SettingsProperty property in Properties) {
+                this[property.Name] = this[property.Name];
+            }
+            base.Save();
+        }
+
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("True")]
         public bool ApplyFileTimestamp {
