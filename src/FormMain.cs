@@ -651,6 +651,7 @@ namespace RenameMe {
             if (!di.Exists) {
                 throw new Exception(Properties.Resources.FolderNotFound + "\n" + folderPath);
             }
+            NeedsSortFileInfoArray = true;
             SetDataGridViewWithFileInfoArray(di.GetFiles());
         }
 
@@ -1241,8 +1242,8 @@ namespace RenameMe {
             }
         }
         private void dataGridView1_Sorted(object sender, EventArgs e) {
-            // A user sort on a filled grid keeps the on-screen order for the next refresh. The
-            // file list will not be sorted again.
+            // A user sort on a filled grid keeps the on-screen order for the next plain refresh.
+            // Only a folder read again is sorted by name.
             NeedsSortFileInfoArray = dataGridView1.Rows.Count == 0;
         }
 

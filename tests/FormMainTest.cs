@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -56,6 +57,23 @@ namespace RenameMe.Tests
                     Assert.Equal(new[] { "20240301_100000.jpg", "20240302_100000.jpg", "20240303_100000.jpg" }, folder.Names());
                 }
                 finally { FormLogTest.CloseLog(); }
+            }
+        }
+
+        [Fact]
+        public void FolderReadAgainIsListedInNameOrder()
+        {
+            using (var folder = new TestFolder("plain.jpg"))
+            using (var main = new MainWindow())
+            {
+                main.List(folder.Path);
+                System.IO.File.Delete(folder.File("plain.jpg"));
+                main.List(folder.Path);
+                Assert.Equal(0, main.Grid.Rows.Count);
+                foreach (int n in new[] { 7, 3, 11, 1, 9, 12, 5, 2, 10, 4, 8, 6 }) folder.Copy("plain.jpg", "f" + n.ToString("00") + ".jpg");
+                main.List(folder.Path);
+                Assert.Equal(System.Linq.Enumerable.Range(1, 12).Select(n => "f" + n.ToString("00")),
+                    main.Grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["FileName"].Value));
             }
         }
 
