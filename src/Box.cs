@@ -47,8 +47,7 @@ namespace RenameMe
             if (Size == 0)
             {
                 IsLast = true;
-                StartPos += 4;
-                Size = Util.GetUint4(br);
+                Size = (ulong)(br.BaseStream.Length - StartPos);
             }
             if (Size == 1)
             {
@@ -274,7 +273,7 @@ namespace RenameMe
                 do
                 {
                     b = new(br);
-                    if (b.IsLast)
+                    if (b.IsLast && b.NextOffset > br.BaseStream.Length)
                     {
                         break;
                     }
@@ -616,8 +615,10 @@ namespace RenameMe
                 int en = Util.GetInt4(br);
                 for (int en_i = 0; en_i < en; en_i++)
                 {
-                    Util.GetInt4(br);
+                    long entryStart = br.BaseStream.Position;
+                    int entrySize = Util.GetInt4(br);
                     this.DataFormat = Util.GetString(br.ReadBytes(4));
+                    br.BaseStream.Position = entryStart + entrySize;
                     if (NextOffset <= br.BaseStream.Position)
                     {
                         break;

@@ -75,7 +75,7 @@ namespace RenameMe {
                     }
                     // Seeks to each child's end no matter how much its parser consumed.
                     br.BaseStream.Position = b.NextOffset;
-                } while (b.NextOffset <= box.NextOffset);
+                } while (b.NextOffset < box.NextOffset);
             }
 
         }
@@ -189,15 +189,15 @@ namespace RenameMe {
                         var construction_method = Util.GetUint2(br);
                     }
                     uint data_reference_index = Util.GetUint2(br);
+                    ulong base_offset = 0;
                     if (base_offset_size != 0) {
-                        var base_offset = Util.GetUlong(br, (int)base_offset_size);
+                        base_offset = Util.GetUlong(br, (int)base_offset_size);
                     }
                     uint extentCount = Util.GetUint2(br);
                     for (int i = 0; i < extentCount; ++i) {
                         if (this.Version > 0 && index_size > 0) {
-                            // An index_size of 2 reads 16 bits. Any other nonzero size reads 32
-                            // bits.
-                            if (index_size != 2) { Util.GetUint4(br/*extent_index*/); } else{ Util.GetUint2(br/*extent_index*/); }
+                            // extent_index takes index_size bytes.
+                            Util.GetUlong(br, (int)index_size/*extent_index*/);
                         }
                         offset = Util.GetUint4(br);
                         uint extent_length = Util.GetUint4(br);
@@ -206,8 +206,8 @@ namespace RenameMe {
                         if (extentCount != 1) {
                             throw new Exception("iloc: 非対応HEICファイル(Exif extentCount!=1)");
                         }
-                        // The extent offset is used as an absolute position in the file.
-                        br.BaseStream.Position = offset;
+                        // The item's base offset plus its extent offset is the position in the file.
+                        br.BaseStream.Position = (long)(base_offset + offset);
                         var exifsize = Util.GetUint4(br);
                         // The payload must then hold the ASCII bytes "Exif", followed by two bytes
                         // that are skipped.

@@ -26,7 +26,7 @@ namespace RenameMe
             DQT = 0xffdb, //量子化テーブル定義 DQT
             DRI = 0xffdd, //リスタートインターバル定義
             RST0 = 0xffd0, //reserved_mrkr
-            COM = 0xffd9, //セグメント(?) Com
+            COM = 0xfffe, //セグメント(?) Com
 
             APP0 = 0xffe0, //JFIF
             APP1 = 0xffe1, //Exif

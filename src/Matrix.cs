@@ -6,13 +6,13 @@ namespace RenameMe {
     public class Matrix {
         public FixedNumber[,] Val = new FixedNumber[3, 3];
         /// <summary>
-        /// Read row by row. The third row uses a 2-bit integer part, and the first two rows use
-        /// 16.16.
+        /// Read row by row. The third column uses a 2-bit integer part (2.30), and the first two
+        /// columns use 16.16.
         /// </summary>
         public Matrix(BinaryReader br) {
             for (int y = 0; y < 3; y++) {
                 for (int x = 0; x < 3; x++) {
-                    int intBits = y == 2 ? 2 : 16;
+                    int intBits = x == 2 ? 2 : 16;
                     Val[y, x] = new FixedNumber(br, intBits);
                 }
             }
@@ -48,12 +48,13 @@ namespace RenameMe {
                     const int MSB_2bit_mask = 0xC0;
                     const int bitsShift = 2;
                     uint u = BitConverter.ToUInt32(byteTmp, 0);
-                    this.Dec = u << bitsShift;
-                    // The top two bits of the first byte give Int: 00→0, 01→1, 10→0, 11→-1.
+                    // Dec keeps the top 16 bits of the 30-bit fraction, as FloatValue divides by 65536.
+                    this.Dec = (u << bitsShift) >> 16;
+                    // The top two bits of the first byte give Int: 00→0, 01→1, 10→-2, 11→-1.
                     switch ((bs[0] & MSB_2bit_mask) >> (8 - bitsShift)) {
                         case 0/*00*/:          this.Int = 0;  break;
                         case 1/*01*/:          this.Int = 1;  break;
-                        case 2 /*10*/:         this.Int = 0;  break;
+                        case 2 /*10*/:         this.Int = -2; break;
                         case 3/*11*/:          this.Int = -1; break;
                     }
                     break;

@@ -433,7 +433,7 @@ namespace RenameMe
 
                 if (!Util.DateIsSet(CreationTime, Util.Year1904) && Properties.Settings.Default.ApplyFileTimestamp)
                 {
-                    NewCreationTime = LastWriteTime;
+                    NewCreationTime = NewLastWriteTime;
                 }
             }
             else
@@ -825,7 +825,11 @@ namespace RenameMe
                 encoder.Frames.Add(BitmapFrame.Create(bitmapImage));
                 encoder.Save(ms);
 
-                return System.Drawing.Image.FromStream(ms);
+                // The copy no longer needs the stream, which is closed on return.
+                using (var image = System.Drawing.Image.FromStream(ms))
+                {
+                    return new System.Drawing.Bitmap(image);
+                }
             }
         }
 

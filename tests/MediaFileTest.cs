@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -47,15 +48,18 @@ namespace RenameMe.Tests
         }
 
         [Fact]
-        public void ExifWithoutDateFallsBackToTheWriteTime()
+        public void ExifWithoutDateFallsBackToTheDateInTheNameOrTheWriteTime()
         {
             using (var folder = new TestFolder())
             using (var main = new MainWindow())
             {
                 File.SetLastWriteTime(folder.Copy("media/nodate.jpg", "IMG_1.jpg"), new DateTime(2018, 7, 8, 9, 10, 11));
+                File.SetLastWriteTime(folder.Copy("media/nodate.jpg", "IMG_20150607_080910.jpg"), new DateTime(2018, 7, 8, 9, 10, 11));
                 main.List(folder.Path);
                 Assert.Equal("20180708_091011", Cell(main, "IMG_1", "NewFileName"));
                 Assert.StartsWith(Properties.Resources.FileModDateApplied, (string)Cell(main, "IMG_1", "Note"));
+                Assert.Equal("20150607_080910", Cell(main, "IMG_20150607_080910", "NewFileName"));
+                Assert.StartsWith(Properties.Resources.FileNameDateApplied, (string)Cell(main, "IMG_20150607_080910", "Note"));
             }
         }
 
@@ -65,11 +69,15 @@ namespace RenameMe.Tests
             using (var folder = new TestFolder())
             using (var main = new MainWindow())
             {
-                folder.Copy("media/heic.heic", "IMG_1.heic");
+                byte[] heic = File.ReadAllBytes(folder.Copy("media/heic.heic", "IMG_1.heic"));
+                // The Exif item (iloc entry 2) given base offset 412, the start of mdat, and an extent offset from there
+                Array.Copy(new byte[] { 0, 0, 1, 0x9c, 0, 1, 0, 0, 0, 0x25 }, 0, heic, 181, 10);
+                File.WriteAllBytes(folder.File("IMG_2.heic"), heic);
                 main.List(folder.Path);
                 Assert.Equal(ExifDate, Cell(main, "IMG_1", "CreationTime"));
                 Assert.Equal("64x64", Cell(main, "IMG_1", "Resolution"));
                 Assert.Equal(".heic", Cell(main, "IMG_1", "Ext"));
+                Assert.Equal(ExifDate, Cell(main, "IMG_2", "CreationTime"));
             }
         }
 
@@ -111,12 +119,15 @@ namespace RenameMe.Tests
             using (var folder = new TestFolder())
             using (var main = new MainWindow())
             {
-                folder.Copy("media/hevc.mov", "MVI_1.mov");
+                byte[] movie = File.ReadAllBytes(folder.Copy("media/hevc.mov", "MVI_1.mov"));
+                // ftyp, mdat, moov: its meta, and so the key's item list, end the file
+                File.WriteAllBytes(folder.File("MVI_2.mov"), movie.Take(20).Concat(movie.Skip(3406)).Concat(movie.Skip(20).Take(3386)).ToArray());
                 main.Get<CheckBox>("cbAddHEVC").Checked = true;
                 main.List(folder.Path);
                 // com.apple.quicktime.creationdate = 2020-01-02T03:04:05+09:00, earlier than mvhd's date
                 DateTime date = new DateTimeOffset(2020, 1, 2, 3, 4, 5, TimeSpan.FromHours(9)).LocalDateTime;
                 Assert.Equal(date, Cell(main, "MVI_1", "CreationTime"));
+                Assert.Equal(date, Cell(main, "MVI_2", "CreationTime"));
                 Assert.Equal(".mov/HEVC", Cell(main, "MVI_1", "Ext"));
                 Assert.Equal(date.ToString("yyyyMMdd_HHmmss") + "_HEVC", Cell(main, "MVI_1", "NewFileName"));
             }
