@@ -65,7 +65,7 @@ namespace RenameMe
                     catch(Exception ex)
                     {
                         if (numError++ < 20)
-                            sb.Append(mov.FileName).Append(" ⇒ ").Append(mov.Metadata_Name).Append(" ").Append(ex.Message);
+                            sb.Append(mov.FileName).Append(" ⇒ ").Append(mov.Metadata_Name).Append(" ").AppendLine(ex.Message);
                     }
                 }
             }

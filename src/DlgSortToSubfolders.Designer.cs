@@ -75,7 +75,6 @@ namespace RenameMe {
 
     private void btnExec_Click(object sender, System.EventArgs e) {
       try {
-        this.DialogResult = DialogResult.OK;
         var dictAndOverwriteMes = GetSubFolderNames();
         var dirNameDict = dictAndOverwriteMes.Item1;
         var overwriteMsg = dictAndOverwriteMes.Item2;
@@ -96,6 +95,7 @@ namespace RenameMe {
           }
           addNumbersIfExisting = (bResult == DialogResult.Yes);
         }
+        this.DialogResult = DialogResult.OK;
         FormLog.Clear();
         MoveFiles(dirNameDict, addNumbersIfExisting);
       } catch (Exception ex) {
@@ -205,8 +205,8 @@ namespace RenameMe {
       srcXmpPath = FindXmpFile(item, dirPath);
       for (int i = 1; i < 10; ++i) {
         dstMyPath = dirPath + "\\" + item.FileName + numberPart + item.Extension;
-        if (!File.Exists(dstMyPath)) {
-          dstXmpPath = srcXmpPath == null ? null : dirPath + "\\" + item.FileName + numberPart + ".xmp";
+        dstXmpPath = srcXmpPath == null ? null : dirPath + "\\" + item.FileName + numberPart + ".xmp";
+        if (!File.Exists(dstMyPath) && (dstXmpPath == null || !File.Exists(dstXmpPath))) {
           return (dstMyPath, srcXmpPath, dstXmpPath);
         } else {
           numberPart = "-" + i;

@@ -72,7 +72,7 @@ namespace RenameMe
             if (_Instance != null)
             {
                 _Instance = null;
-                Settings.Default.FormPreview_Loc = this.PointToScreen(Point.Empty);
+                Settings.Default.FormPreview_Loc = this.Location;
             }
         }
 

@@ -543,7 +543,7 @@ namespace RenameMe {
             Properties.Settings.Default.FolderPath = txFolderPath.Text;
             Properties.Settings.Default.MiscExt = txMiscExt.Text;
             ColAttrs.SetDefaultStringWithFormMainDataGridView(dataGridView1);
-            Properties.Settings.Default.FormMain_Loc = this.PointToScreen(Point.Empty);
+            Properties.Settings.Default.FormMain_Loc = this.Location;
             Properties.Settings.Default.FormMain_Size = this.Size;
             Properties.Settings.Default.Save();
         }
@@ -729,14 +729,14 @@ namespace RenameMe {
             btnSortToFolders.Enabled = btnTimeAdj.Enabled = btnExtChange.Enabled =
             btnMovieCheck.Enabled = btnImageCheck.Enabled = dataGridView1.Rows.Count > 0;
             if (needsLastWriteTimeWarning) {
-                DlgLastWriteTimeWarn dlg = new DlgLastWriteTimeWarn();
+                using DlgLastWriteTimeWarn dlg = new DlgLastWriteTimeWarn();
                 // The refresh is only run if the dialog has items to show and the user confirms.
                 if (dlg.SetItems(dataGridView1) && dlg.ShowDialog() == DialogResult.OK) {
                     btnRefresh_Click(this, null);
                 }
             }
             if (needsMetaNameWarning) {
-                DlgMetadataNameWarn dlg = new DlgMetadataNameWarn();
+                using DlgMetadataNameWarn dlg = new DlgMetadataNameWarn();
                 if (dlg.SetItems(dataGridView1) && dlg.ShowDialog() == DialogResult.OK) {
                     btnRefresh_Click(this, null);
                 }
@@ -836,8 +836,8 @@ namespace RenameMe {
                         FileInfo fileInfo = ((MediaItem)row.Tag).FileInfo;
                         // Files that no longer exist, for example ones deleted in the check forms,
                         // drop out of the list.
+                        fileInfo.Refresh();
                         if (fileInfo.Exists) {
-                            fileInfo.Refresh();
                             files.Add(fileInfo);
                         }
                     }
@@ -853,6 +853,7 @@ namespace RenameMe {
             }
             Cursor.Current = Cursors.Default;
             progressBar1.Value = 0;
+            RefreshCalledFromFormMain = false;
         }
 
         private void ShowRefreshToolTip(Button button) {
@@ -868,7 +869,7 @@ namespace RenameMe {
             if (dataGridView1.Rows.Count == 0) return;
             //プレビュー画面//
             try {
-                if (e.ColumnIndex == 1) { // ファイル欄が対象
+                if (e.ColumnIndex == 1 && e.RowIndex >= 0) { // ファイル欄が対象
                     MediaItem item = (MediaItem)dataGridView1.Rows[e.RowIndex].Tag;
                     Process.Start(new ProcessStartInfo { FileName = item.FilePath, UseShellExecute = true });
                 }

@@ -97,7 +97,7 @@ namespace RenameMe
                 // Clearing the field makes Instance create a fresh form and makes
                 // ShowWithMedaiItem return false until then.
                 _Instance = null;
-                Settings.Default.FormPreview_Loc = this.PointToScreen(Point.Empty);
+                Settings.Default.FormPreview_Loc = this.Location;
             }
         }
 

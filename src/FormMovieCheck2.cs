@@ -24,12 +24,12 @@ namespace RenameMe {
         /// </summary>
         public void Show(MediaItem item1) {
             this.Item1 = item1;
-            var media = new Media(this._libVLC, new Uri(this.Item1.FilePath));
+            using var media = new Media(this._libVLC, new Uri(this.Item1.FilePath));
             this._mediaPlayer.Play(media);
         }
 
         private void button1_Click(object sender, EventArgs e) {
-            var media = new Media(this._libVLC, new Uri("D:\\temp\\RenameMeTestData\\677815922.16178.mp4"));
+            using var media = new Media(this._libVLC, new Uri("D:\\temp\\RenameMeTestData\\677815922.16178.mp4"));
             this._mediaPlayer.Play(media);
         }
     }
