@@ -87,7 +87,8 @@ namespace RenameMe
             bool nullEmptyWarn = false;
             int validDateFormatCount = 0;
             // The last row is the new-entry row and is skipped. Non-empty rows validate their Tag
-            // item, whose text is the loaded value except for the row updated in btnOK_Click.
+            // item, whose text is the loaded value except for the row updated in btnOK_Click. A
+            // typed row without one gets a checked clone of the dialog's item, as in btnOK_Click.
             for (int rowIndex = 0; rowIndex < dataGridView.Rows.Count - 1; rowIndex++)
             {
                 DataGridViewRow row = dataGridView.Rows[rowIndex];
@@ -101,7 +102,7 @@ namespace RenameMe
                         MessageBox.Show("空行は削除されます。");
                     }
                 }
-                else if (((SettingItem)row.Tag).ValidateFormatString())
+                else if (((SettingItem)(row.Tag ??= ((SettingItem)Tag).GetClone(dateFormat, "Y"))).ValidateFormatString())
                 {
                     ++validDateFormatCount;
                 }
@@ -158,7 +159,7 @@ namespace RenameMe
 
         void label1_MouseUp(object sender, MouseEventArgs e)
         {
-            toolTip1.Hide(this);
+            toolTip1.Hide(label1);
         }
 
         // 行単位選択

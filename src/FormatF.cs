@@ -89,7 +89,7 @@ namespace RenameMe
             {
                 StrReplaceFrom = mat.Groups[2].Value;     //  置換(正規表現から)
                 StrReplaceTo = mat.Groups[3].Value;       //  置換(To)
-                StrRegIgnoreCase = mat.Groups[4].Value;   //  i：ユニコード大文字小文字の識別なし
+                StrRegIgnoreCase = mat.Groups[4].Value.TrimStart('/');   //  i：ユニコード大文字小文字の識別なし
                 dateFormat = mat.Groups[1].Value + mat.Groups[5].Value;       //  日時書式
             }
             else

@@ -80,7 +80,9 @@ namespace RenameMe {
               sb.Append(".*");
               break;
             default:
-              sb.Append(c);
+              if (preChar == '\0') {
+                sb.Append(Regex.Escape(c.ToString()));
+              }
               ++count;
               isConst = true;
               break;
@@ -182,7 +184,7 @@ namespace RenameMe {
       string formatStr = this.StringValue;
       // Any failure yields a null date with the extracted text, so callers can still show what was
       // read.
-      string datePart = ExtractDatePart(str, null);
+      string datePart = ExtractDatePart(str, jaCulture);
       if (datePart != null) {
         try {
           DateTime dt = DateTime.ParseExact(datePart, formatStr, jaCulture, DateTimeStyles.AssumeLocal);

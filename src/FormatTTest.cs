@@ -282,9 +282,9 @@ namespace RenameMe
 
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                // Exception
+                WriteResult("NG 例外: " + str + " : " + ex.Message);
             }
             finally
             {

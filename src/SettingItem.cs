@@ -172,7 +172,7 @@ namespace RenameMe
                                 // 一覧選択行のファイル名書式を配色に記録。DataGridViewのIsSelectedではダメだった。
                                 if (row.Selected)
                                 {
-                                    ((SettingItem)row.Tag).SelectedFormat = formatValue;
+                                    SelectedFormat = formatValue;
                                     Settings.Default.SelectedFormatF = formatValue;
                                 }
                             }

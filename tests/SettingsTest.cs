@@ -20,15 +20,21 @@ namespace RenameMe.Tests
                     var grid = Ui.Find<DataGridView>(dlg, "dataGridView");
                     DataGridViewRow row = grid.Rows[grid.Rows.Add()];
                     row.Cells[1].Value = "yyyy-MM-dd";
+                    grid.Rows[grid.Rows.Add()].Cells[1].Value = "[fn]/PLAIN/x/i";    // typed too, but not selected
                     grid.CurrentCell = row.Cells[1];
                     Ui.Find<Button>(dlg, "btnOK").PerformClick();
-                });
+                    Assert.Equal(DialogResult.OK, dlg.DialogResult);
+                }, Ui.OK);
                 ComboBox formats = main.Get<ComboBox>("cmbFormatF");
-                Assert.Equal(7, formats.Items.Count);
+                Assert.Equal(8, formats.Items.Count);
                 Assert.Equal("yyyy-MM-dd", formats.Text);
 
                 main.List(folder.Path);
                 Assert.Equal("2022-03-04", main.Row("plain").Cells["NewFileName"].Value);
+
+                formats.SelectedIndex = formats.FindStringExact("[fn]/PLAIN/x/i");
+                main.List(folder.Path);
+                Assert.Equal("x", main.Row("plain").Cells["NewFileName"].Value);
             }
         }
 
