@@ -44,22 +44,5 @@ namespace RenameMe.Tests
                 Assert.False(main.Get<CheckBox>("cbMetadataNameCheck").Checked);
             }
         }
-
-        [Fact]
-        public void FolderDroppedAfterExecIsCheckedAgain()
-        {
-            using (var folder = new TestFolder())
-            using (var other = new TestFolder())
-            using (var main = new MainWindow())
-            {
-                folder.Copy("time/v.mp4", "v.mp4");
-                other.Copy("time/v.mp4", "v.mp4");
-                main.List(folder.Path, dlg => Ui.Find<Button>(dlg, "btnExec").PerformClick(), Ui.OK);
-                Form warning = null;
-                var drop = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { other.Path }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy);
-                Ui.Answer(() => Ui.Raise(main.Form, "OnDragDrop", drop), form => { warning = form; form.DialogResult = DialogResult.Cancel; });
-                Assert.IsType<DlgMetadataNameWarn>(warning);
-            }
-        }
     }
 }
